@@ -10,9 +10,9 @@ namespace DefenderTool
     public partial class MainForm : Form
     {
         /// <summary>
-        /// Set once in MainForm_Load to the working directory; the registry command and the help
-        /// page path are both built from it, so scan.bat and DefenderTool.htm must sit in that
-        /// directory.
+        /// Set once in MainForm_Load to the folder of the exe; the registry command and the help
+        /// page path are both built from it, so scan.bat and DefenderTool.htm must sit beside the
+        /// exe.
         /// </summary>
         private string curdir;
 
@@ -23,7 +23,7 @@ namespace DefenderTool
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            curdir = System.IO.Directory.GetCurrentDirectory();
+            curdir = Application.StartupPath;
 
             OperatingSystem os = System.Environment.OSVersion;
             // Folds major and minor into one number, e.g. 6.1 → 6 + 1/10.0 = 6.1 and 6.2 → 6.2;
@@ -55,7 +55,16 @@ namespace DefenderTool
             Microsoft.Win32.RegistryKey subkey;
 
             //HKEY_CLASSES_ROOT\*\shell\WindowsDefender
-            root = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"*\shell\WindowsDefender");
+            try
+            {
+                root = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"*\shell\WindowsDefender");
+            }
+            catch (Exception ex) when (ex is UnauthorizedAccessException || ex is System.Security.SecurityException)
+            {
+                // HKEY_CLASSES_ROOT can only be written with administrator rights.
+                MessageBox.Show("右クリックメニューに追加できません\r\n\r\n管理者として実行してください");
+                return;
+            }
             if (root != null)
             {
                 root.SetValue("MUIVerb", "Windows Defenderでスキャンします...");
@@ -114,9 +123,9 @@ namespace DefenderTool
                     // Command has to be deleted before its parent key, because DeleteSubKey fails
                     // on a key that still has subkeys.
                     root.DeleteSubKey(@"Command");
-                    root.Close();
                 }
                 catch { }
+                root.Close();
             }
 
             //HKEY_CLASSES_ROOT\*\shell\WindowsDefender
@@ -126,9 +135,9 @@ namespace DefenderTool
                 try
                 {
                     root.DeleteSubKey(@"WindowsDefender");
-                    root.Close();
                 }
                 catch { }
+                root.Close();
             }
 
             //HKEY_CLASSES_ROOT\Directory\shell\WindowsDefender\Command
@@ -138,9 +147,9 @@ namespace DefenderTool
                 try
                 {
                     root.DeleteSubKey(@"Command");
-                    root.Close();
                 }
                 catch { }
+                root.Close();
             }
 
             //HKEY_CLASSES_ROOT\Directory\shell\WindowsDefender
@@ -150,9 +159,9 @@ namespace DefenderTool
                 try
                 {
                     root.DeleteSubKey(@"WindowsDefender");
-                    root.Close();
                 }
                 catch { }
+                root.Close();
             }
         }
 
@@ -160,7 +169,14 @@ namespace DefenderTool
         {
             string fname = curdir + @"\DefenderTool.htm";
             // Opens the page in whatever program is associated with .htm files.
-            System.Diagnostics.Process.Start(fname);
+            try
+            {
+                System.Diagnostics.Process.Start(fname);
+            }
+            catch (System.ComponentModel.Win32Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         private void cmdAbout_Click(object sender, EventArgs e)
         {

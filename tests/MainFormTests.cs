@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using Mono.Unix.Native;
 using NUnit.Framework;
 
 namespace DefenderTool.Tests
@@ -18,6 +19,8 @@ namespace DefenderTool.Tests
         [SetUp]
         public void ShowForm()
         {
+            // Started from another folder than the exe's, as from a shortcut or a console.
+            Directory.SetCurrentDirectory(Path.GetTempPath());
             form = new MainForm();
             form.Show();
         }
@@ -33,8 +36,9 @@ namespace DefenderTool.Tests
             ((Button)typeof(MainForm).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
         }
 
-        [Test]
-        public void About_ShowsAssemblyVersion()
+        // Clicks a button that shows a modal dialog, and closes the dialog with its OK button once
+        // it is shown; returns the captions it showed, or null if none was shown.
+        string ClickAndCloseDialog(string button)
         {
             string shown = null;
             Timer timer = new Timer { Interval = 50 };
@@ -42,9 +46,10 @@ namespace DefenderTool.Tests
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open is AboutForm && open.Visible)
+                    if (open != form && open.Visible)
                     {
                         timer.Stop();
+                        shown = "";
                         foreach (Control c in open.Controls) shown += c.Text + "\n";
                         ((Button)open.AcceptButton).PerformClick();
                         return;
@@ -52,10 +57,15 @@ namespace DefenderTool.Tests
                 }
             };
             timer.Start();
-            Click("cmdAbout");
+            Click(button);
             timer.Dispose();
+            return shown;
+        }
 
-            StringAssert.Contains(typeof(AboutForm).Assembly.GetName().Version.ToString(), shown);
+        [Test]
+        public void About_ShowsAssemblyVersion()
+        {
+            StringAssert.Contains(typeof(AboutForm).Assembly.GetName().Version.ToString(), ClickAndCloseDialog("cmdAbout"));
         }
 
         [Test]
@@ -63,7 +73,7 @@ namespace DefenderTool.Tests
         {
             Click("cmdSetResult");
 
-            string command = "\"" + Directory.GetCurrentDirectory() + "\\scan.bat\" \"%1\"";
+            string command = "\"" + Application.StartupPath + "\\scan.bat\" \"%1\"";
             foreach (string name in VerbKeys)
             {
                 using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(name))
@@ -77,6 +87,24 @@ namespace DefenderTool.Tests
                     Assert.AreEqual(command, key.GetValue(null));
                 }
             }
+        }
+
+        [Test]
+        public void Add_WithoutAdministratorRights_ShowsMessage()
+        {
+            Click("cmdBack");
+            // As another user than root, Mono's registry can't be written, as Windows' without
+            // administrator rights.
+            Assume.That(Syscall.seteuid(65534), Is.EqualTo(0));
+            try
+            {
+                Assert.IsNotNull(ClickAndCloseDialog("cmdSetResult"));
+            }
+            finally
+            {
+                Syscall.seteuid(0);
+            }
+            Assert.IsNull(Registry.ClassesRoot.OpenSubKey(VerbKeys[0]));
         }
 
         [Test]
