@@ -14,7 +14,7 @@ namespace DefenderTool
         /// page path are both built from it, so scan.bat and DefenderTool.htm must sit beside the
         /// exe.
         /// </summary>
-        private string curdir;
+        private string exedir;
 
         public MainForm()
         {
@@ -23,7 +23,7 @@ namespace DefenderTool
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            curdir = Application.StartupPath;
+            exedir = Application.StartupPath;
 
             OperatingSystem os = System.Environment.OSVersion;
             // Folds major and minor into one number, e.g. 6.1 → 6 + 1/10.0 = 6.1 and 6.2 → 6.2;
@@ -79,7 +79,7 @@ namespace DefenderTool
                 // Both the script path and %1 are wrapped in quotes so that paths containing
                 // spaces reach scan.bat as single arguments, e.g. "C:\Tools\scan.bat" "C:\My
                 // Files\a.txt".
-                string setval = "\"" + curdir + "\\scan.bat\" \"%1\"";
+                string setval = "\"" + exedir + "\\scan.bat\" \"%1\"";
                 // A null name writes the key's default value, which Explorer runs as the verb's
                 // command line.
                 subkey.SetValue(null, setval);
@@ -99,7 +99,7 @@ namespace DefenderTool
             subkey = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"Directory\shell\WindowsDefender\Command");
             if (subkey != null)
             {
-                string setval = "\"" + curdir + "\\scan.bat\" \"%1\"";
+                string setval = "\"" + exedir + "\\scan.bat\" \"%1\"";
                 subkey.SetValue(null, setval);
                 subkey.Close();
             }
@@ -167,7 +167,7 @@ namespace DefenderTool
 
         private void cmdHelp_Click(object sender, EventArgs e)
         {
-            string fname = curdir + @"\DefenderTool.htm";
+            string fname = exedir + @"\DefenderTool.htm";
             // Opens the page in whatever program is associated with .htm files.
             try
             {
